@@ -1,0 +1,67 @@
+using System;
+using System.Data.SqlClient;
+using System.Data.SqlTypes;
+using Microsoft.SqlServer.Server;
+
+/// <summary>
+/// Format.Native serializes the three value-type fields directly, so only blittable fields can be
+/// added.
+/// </summary>
+[Serializable]
+[Microsoft.SqlServer.Server.SqlUserDefinedType(Microsoft.SqlServer.Server.Format.Native)]
+public struct GeoCache : INullable
+{
+    public override string ToString()
+    {
+        if (m_Null) return null; else return LAT + ":" + LONG;
+    }
+
+    public bool IsNull
+    {
+        get { return m_Null; }
+    }
+
+    public static GeoCache Null
+    {
+        get
+        {
+            // A default struct has m_Null false, so only this property yields a null value.
+            GeoCache h = new GeoCache();
+            h.m_Null = true;
+            return h;
+        }
+    }
+
+    public double LONG
+    {
+        get { return this.m_longitude; }
+        set { this.m_longitude = (double)value; }
+    }
+
+    public double LAT
+    {
+        get { return this.m_latitude; }
+        set { this.m_latitude = (double)value; }
+    }
+
+    public static GeoCache Parse(SqlString s)
+    {
+        if (s.IsNull) return Null; else
+        {
+            GeoCache h = new GeoCache();
+            string w = s.ToString();
+            // Input is split on commas and output joins with a colon, so ToString output does not
+            // parse back. Fewer than two parts throws IndexOutOfRangeException, and parts after
+            // the second are ignored.
+            string[] px = w.Split(",".ToCharArray());
+            
+            h.LAT =   double.Parse(px[0]);
+            h.LONG =   double.Parse(px[1]);
+            return h;
+        }
+    }
+
+    private bool m_Null;
+    private double m_longitude;
+    private double m_latitude;
+}
