@@ -1,0 +1,38 @@
+using System;
+using System.Data.SqlTypes;
+using Xunit;
+
+public class GeoCacheTests
+{
+    [Fact]
+    public void ParseReadsLatitudeThenLongitude()
+    {
+        GeoCache g = GeoCache.Parse(new SqlString("47.5,-122.25"));
+        Assert.Equal(47.5, g.LAT);
+        Assert.Equal(-122.25, g.LONG);
+        Assert.False(g.IsNull);
+    }
+
+    [Fact]
+    public void ToStringJoinsLatitudeAndLongitude()
+    {
+        GeoCache g = new GeoCache();
+        g.LAT = 47.5;
+        g.LONG = -122.25;
+        Assert.Equal("47.5:-122.25", g.ToString());
+    }
+
+    [Fact]
+    public void SqlNullGivesNullValueWithNullText()
+    {
+        Assert.True(GeoCache.Parse(SqlString.Null).IsNull);
+        Assert.True(GeoCache.Null.IsNull);
+        Assert.Null(GeoCache.Null.ToString());
+    }
+
+    [Fact]
+    public void FewerThanTwoPartsThrows()
+    {
+        Assert.Throws<IndexOutOfRangeException>(() => GeoCache.Parse(new SqlString("47.5")));
+    }
+}
