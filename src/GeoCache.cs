@@ -13,7 +13,7 @@ public struct GeoCache : INullable
 {
     public override string ToString()
     {
-        if (m_Null) return null; else return LAT + ":" + LONG;
+        if (m_Null) return null; else return LAT + "," + LONG;
     }
 
     public bool IsNull
@@ -50,9 +50,8 @@ public struct GeoCache : INullable
         {
             GeoCache h = new GeoCache();
             string w = s.ToString();
-            // Input is split on commas and output joins with a colon, so ToString output does not
-            // parse back. Fewer than two parts throws IndexOutOfRangeException, and parts after
-            // the second are ignored.
+            // Input is split on commas, as ToString joins it. Fewer than two parts throws
+            // IndexOutOfRangeException, and parts after the second are ignored.
             string[] px = w.Split(",".ToCharArray());
             
             h.LAT =   double.Parse(px[0]);

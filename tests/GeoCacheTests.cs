@@ -19,7 +19,10 @@ public class GeoCacheTests
         GeoCache g = new GeoCache();
         g.LAT = 47.5;
         g.LONG = -122.25;
-        Assert.Equal("47.5:-122.25", g.ToString());
+        Assert.Equal("47.5,-122.25", g.ToString());
+        GeoCache back = GeoCache.Parse(new SqlString(g.ToString()));
+        Assert.Equal(g.LAT, back.LAT);
+        Assert.Equal(g.LONG, back.LONG);
     }
 
     [Fact]
