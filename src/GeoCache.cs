@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
+using System.Globalization;
 using Microsoft.SqlServer.Server;
 
 /// <summary>
@@ -13,7 +14,7 @@ public struct GeoCache : INullable
 {
     public override string ToString()
     {
-        if (m_Null) return null; else return LAT + "," + LONG;
+        if (m_Null) return null; else return LAT.ToString(CultureInfo.InvariantCulture) + "," + LONG.ToString(CultureInfo.InvariantCulture);
     }
 
     public bool IsNull
@@ -54,8 +55,8 @@ public struct GeoCache : INullable
             // IndexOutOfRangeException, and parts after the second are ignored.
             string[] px = w.Split(",".ToCharArray());
             
-            h.LAT =   double.Parse(px[0]);
-            h.LONG =   double.Parse(px[1]);
+            h.LAT =   double.Parse(px[0], CultureInfo.InvariantCulture);
+            h.LONG =   double.Parse(px[1], CultureInfo.InvariantCulture);
             return h;
         }
     }

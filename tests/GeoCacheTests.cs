@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlTypes;
+using System.Globalization;
 using Xunit;
 
 public class GeoCacheTests
@@ -16,6 +17,8 @@ public class GeoCacheTests
     [Fact]
     public void ToStringJoinsLatitudeAndLongitude()
     {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         GeoCache g = new GeoCache();
         g.LAT = 47.5;
         g.LONG = -122.25;
@@ -23,6 +26,7 @@ public class GeoCacheTests
         GeoCache back = GeoCache.Parse(new SqlString(g.ToString()));
         Assert.Equal(g.LAT, back.LAT);
         Assert.Equal(g.LONG, back.LONG);
+        CultureInfo.CurrentCulture = culture;
     }
 
     [Fact]
