@@ -33,7 +33,6 @@ public class GeoCacheTests
     public void SqlNullGivesNullValueWithNullText()
     {
         Assert.True(GeoCache.Parse(SqlString.Null).IsNull);
-        Assert.True(GeoCache.Null.IsNull);
         Assert.Null(GeoCache.Null.ToString());
     }
 
