@@ -36,13 +36,13 @@ public struct GeoCache : INullable
     public double LONG
     {
         get { return this.m_longitude; }
-        set { this.m_longitude = (double)value; }
+        set { this.m_longitude = value; }
     }
 
     public double LAT
     {
         get { return this.m_latitude; }
-        set { this.m_latitude = (double)value; }
+        set { this.m_latitude = value; }
     }
 
     public static GeoCache Parse(SqlString s)
@@ -51,8 +51,9 @@ public struct GeoCache : INullable
         {
             GeoCache h = new GeoCache();
             string w = s.ToString();
-            // Input is split on commas, as ToString joins it. Fewer than two parts throws
-            // IndexOutOfRangeException, and parts after the second are ignored.
+            // Input is split on commas, as ToString joins it, so its output does
+            // parse back. Fewer than two parts throws IndexOutOfRangeException, and parts after
+            // the second are ignored.
             string[] px = w.Split(",".ToCharArray());
             
             h.LAT =   double.Parse(px[0], CultureInfo.InvariantCulture);
