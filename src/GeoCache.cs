@@ -27,9 +27,9 @@ public struct GeoCache : INullable
         get
         {
             // A default struct has m_Null false, so only this property yields a null value.
-            GeoCache h = new GeoCache();
-            h.m_Null = true;
-            return h;
+            GeoCache geo = new GeoCache();
+            geo.m_Null = true;
+            return geo;
         }
     }
 
@@ -49,16 +49,16 @@ public struct GeoCache : INullable
     {
         if (s.IsNull) return Null; else
         {
-            GeoCache h = new GeoCache();
-            string w = s.ToString();
+            GeoCache geo = new GeoCache();
+            string text = s.ToString();
             // Input is split on commas, as ToString joins it, so its output does
             // parse back. Fewer than two parts throws IndexOutOfRangeException, and parts after
             // the second are ignored.
-            string[] px = w.Split(",".ToCharArray());
+            string[] parts = text.Split(",".ToCharArray());
             
-            h.LAT =   double.Parse(px[0], CultureInfo.InvariantCulture);
-            h.LONG =   double.Parse(px[1], CultureInfo.InvariantCulture);
-            return h;
+            geo.LAT = double.Parse(parts[0], CultureInfo.InvariantCulture);
+            geo.LONG = double.Parse(parts[1], CultureInfo.InvariantCulture);
+            return geo;
         }
     }
 
